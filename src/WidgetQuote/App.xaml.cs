@@ -1,11 +1,11 @@
 using System.Windows;
 
-namespace WpfApplication1
+namespace WidgetQuote
 {
     /// <summary>
     /// The startup window comes from StartupUri in App.xaml.
     /// </summary>
-    public class App : Application
+    public partial class App : Application
     {
     }
 }
