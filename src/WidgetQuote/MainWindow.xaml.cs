@@ -1,5 +1,6 @@
 using mshtml;
 using System;
+using System.Configuration;
 using System.Windows;
 using System.Windows.Navigation;
 using System.Threading;
@@ -14,6 +15,7 @@ namespace WidgetQuote
         public MainWindow()
         {
             InitializeComponent();
+            WB.Navigate(ConfigurationManager.AppSettings["QuotePage"]);
         }
 
         private void TimerCall(object state)
