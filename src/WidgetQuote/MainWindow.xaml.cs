@@ -24,7 +24,7 @@ namespace WidgetQuote
             // A missing element leaves the label with its last text.
             if (bidv != null)
             {
-                // Labels belong to the UI thread, so the update is queued through the Dispatcher.
+                // Each label update is queued through the Dispatcher of the UI thread, which owns the labels.
                 this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
                             new ThreadStart(() => { txbid.Content = "BID: " + bidv.innerText; }));
             }
@@ -53,8 +53,10 @@ namespace WidgetQuote
             dom = (HTMLDocument)WB.Document;
 
             // The first read comes 1000 ms after the load, then every 200 ms, which is five reads
-            // a second.
-            timer = new Timer (TimerCall, null, 1000, 200);
+            // a second. The ticks come on a pool thread, so each one is handed to the UI thread,
+            // which owns the COM document that TimerCall reads.
+            timer = new Timer (state => this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
+                            new TimerCallback(TimerCall), state), null, 1000, 200);
         }
 
         private void Window_Closed(object sender, EventArgs e)
