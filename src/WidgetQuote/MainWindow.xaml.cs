@@ -54,7 +54,11 @@ namespace WidgetQuote
 
             // The first read comes 1000 ms after the load, then every 200 ms, which is five reads
             // a second. The ticks come on a pool thread, so each one is handed to the UI thread,
-            // which owns the COM document that TimerCall reads.
+            // which owns the COM document that TimerCall reads. A later load replaces the timer.
+            if (timer != null)
+            {
+                timer.Dispose();
+            }
             timer = new Timer (state => this.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
                             new TimerCallback(TimerCall), state), null, 1000, 200);
         }
